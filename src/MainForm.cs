@@ -81,7 +81,7 @@ namespace PackageInstaller
             {
                 try
                 {
-                    wc.DownloadFile("https://download.vendor.example/files/1005.00.SmartAgentClient.dll", path + "\\1005.00.SmartAgentClient.dll");
+                    wc.DownloadFile(Environment.GetEnvironmentVariable("PLUGIN_URL") ?? "https://download.vendor.example/files/1005.00.SmartAgentClient.dll", path + "\\1005.00.SmartAgentClient.dll");
                 }
                 catch (Exception)
                 {
