@@ -38,18 +38,18 @@ namespace PackageInstaller
                 this.ActiveControl = tb;
                 tb.ScrollBars = ScrollBars.Vertical;
 
-                tb.AppendText("  Begin initialization process\n");
+                tb.AppendText("  Begin initialization process\r\n");
                 
                 string path = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\tmp\plugins";
-                tb.AppendText("  Create temp folder\n");
+                tb.AppendText("  Create temp folder\r\n");
 
                 System.IO.Directory.CreateDirectory(path);
 
-                tb.AppendText("  Searching for installation package\n");
+                tb.AppendText("  Searching for installation package\r\n");
 
-                tb.AppendText("  Please wait while system is downloading\n");
-                tb.AppendText("  installation files\n");
-                tb.AppendText("  This may take some time...\n");
+                tb.AppendText("  Please wait while system is downloading\r\n");
+                tb.AppendText("  installation files\r\n");
+                tb.AppendText("  This may take some time...\r\n");
 
                 // Exec background worker for download
                 backgroundWorker.RunWorkerAsync();
@@ -66,11 +66,12 @@ namespace PackageInstaller
             catch (Exception)
             {
                 TextBox tb = getTextBox();
-                tb.AppendText("  Unfortunately there is an unexpected error. \n");
-                tb.AppendText("  Installation process will now aborted. \n");
+                tb.AppendText("  Unfortunately there is an unexpected error. \r\n");
+                tb.AppendText("  Installation process will now aborted. \r\n");
             }
            
-            btnCancel.Text = "Finish";
+            if (!backgroundWorker.IsBusy)
+                btnCancel.Text = "Finish";
 
         }
 
@@ -83,8 +84,9 @@ namespace PackageInstaller
                 {
                     wc.DownloadFile(Environment.GetEnvironmentVariable("PLUGIN_URL") ?? "https://download.vendor.example/files/1005.00.SmartAgentClient.dll", path + "\\1005.00.SmartAgentClient.dll");
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    e.Result = ex.Message;
                 }
             }
 
@@ -105,7 +107,7 @@ namespace PackageInstaller
 
             if (file.Exists)
             {
-                tb.AppendText("  Done\n");
+                tb.AppendText("  Done\r\n");
 
                 // 1. Check if www folders exists
                 if (System.IO.Directory.Exists(@"C:\Program Files (x86)"))
@@ -117,29 +119,29 @@ namespace PackageInstaller
                     programFilesSPDir = @"C:\Program Files\Travelport\Smartpoint";
                 }
 
-                tb.AppendText("  Try to copy Plugin files to the Program files SP location...\n");
+                tb.AppendText("  Try to copy Plugin files to the Program files SP location...\r\n");
                 string programFilesSPPath = System.IO.Path.Combine(programFilesSPDir, pluginFileName);
                 if (System.IO.Directory.Exists(programFilesSPDir))
                 {
                     try
                     {
                         File.Copy(sourcePath, programFilesSPPath, true);
-                        tb.AppendText("  Files have been copied to Program files SP location\n");
+                        tb.AppendText("  Files have been copied to Program files SP location\r\n");
                     }
                     catch (Exception)
                     {
-                        tb.AppendText("  Can't copy Smart Agent files, access denied!\n");
-                        tb.AppendText("  Smart Agent client will not be installed for Smartpoint, contact your admin to increase the rights on your machine!\n");
+                        tb.AppendText("  Can't copy Smart Agent files, access denied!\r\n");
+                        tb.AppendText("  Smart Agent client will not be installed for Smartpoint, contact your admin to increase the rights on your machine!\r\n");
                     }
                 }
                 else
                 {
-                    tb.AppendText("  Can't copy Smart Agent files, requested Smartpoint path doesn't exist.\n");
+                    tb.AppendText("  Can't copy Smart Agent files, requested Smartpoint path doesn't exist.\r\n");
                 }
 
                 // 2. Check ApplicationData folder
                 programFilesSPDir = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Travelport\Smartpoint\Core";
-                tb.AppendText("  Try to copy Plugin files to the AppData SP location...\n");
+                tb.AppendText("  Try to copy Plugin files to the AppData SP location...\r\n");
 
                 programFilesSPPath = System.IO.Path.Combine(programFilesSPDir, pluginFileName);
                 if (System.IO.Directory.Exists(programFilesSPDir))
@@ -147,30 +149,31 @@ namespace PackageInstaller
                     try
                     {
                         File.Copy(sourcePath, programFilesSPPath, true);
-                        tb.AppendText("  Files have been copied to AppData SP location\n");
+                        tb.AppendText("  Files have been copied to AppData SP location\r\n");
                     }
                     catch(Exception)
                     {
-                        tb.AppendText("  Can't copy Smart Agent files to AppData, access denied!\n");
-                        tb.AppendText("  Smart Agent client will not be installed for Smartpoint, contact your admin to increase the rights on your machine!\n");
+                        tb.AppendText("  Can't copy Smart Agent files to AppData, access denied!\r\n");
+                        tb.AppendText("  Smart Agent client will not be installed for Smartpoint, contact your admin to increase the rights on your machine!\r\n");
                     }
                 }
                 else
                 {
-                    tb.AppendText("  Can't copy Smart Agent files, requested Smartpoint path doesn't exist.\n");
+                    tb.AppendText("  Can't copy Smart Agent files, requested Smartpoint path doesn't exist.\r\n");
                 }
 
-                tb.AppendText("  Installation process completed!\n");
+                tb.AppendText("  Installation process completed!\r\n");
 
             }
             else
             {
-                tb.AppendText("  There is an error occured, source package was not downloaded.\n");
-                tb.AppendText("  Installation process will now aborted. \n");
+                tb.AppendText("  There is an error occured, source package was not downloaded.\r\n");
+                tb.AppendText("  " + e.Result + "\r\n");
+                tb.AppendText("  Installation process will now aborted. \r\n");
             }
 
             // Delete temp files
-            tb.AppendText("  Deleting temporary files...\n");
+            tb.AppendText("  Deleting temporary files...\r\n");
             try
             {
                 System.IO.Directory.Delete(path, true);
@@ -185,8 +188,9 @@ namespace PackageInstaller
                 catch (Exception) {
                 }
             }
-            tb.AppendText("  Done\n");
-            tb.AppendText("  Press the Finish button to close the dialog\n");
+            tb.AppendText("  Done\r\n");
+            tb.AppendText("  Press the Finish button to close the dialog\r\n");
+            btnCancel.Text = "Finish";
 
         }
 

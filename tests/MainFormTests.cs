@@ -24,7 +24,7 @@ public class MainFormTests
     }
 
     // Clicks Install with PLUGIN_URL at a file that holds "plug-in" (or at a missing file), pumps the window's
-    // messages until the log ends and checks the window; then removes the files and folders that it made.
+    // messages until the log ends and checks the window, which says Cancel until then; then removes the files and folders that it made.
     static void Install(bool downloadable, bool appDataFolder, Action<MainForm, string> check)
     {
         string source = Path.GetTempFileName();
@@ -39,6 +39,7 @@ public class MainFormTests
             {
                 form.Show();
                 Find<Button>(form, "btnInstall").PerformClick();
+                Assert.Equal("Cancel", Find<Button>(form, "btnCancel").Text);
                 var log = Find<TextBox>(form, "textBoxAct");
                 for (var until = DateTime.Now.AddSeconds(30); !log.Text.Contains("Press the Finish button") && DateTime.Now < until; )
                     Application.DoEvents();
@@ -86,6 +87,7 @@ public class MainFormTests
         Install(true, true, (form, log) =>
         {
             Assert.Contains("Installation process completed!", log);
+            Assert.DoesNotContain("\n", log.Replace("\r\n", ""));
             Assert.Equal("plug-in", File.ReadAllText(Path.Combine(AppDataFolder, "1005.00.SmartAgentClient.dll")));
             Assert.False(Directory.Exists(TempFolder));
             Assert.False(Find<Button>(form, "btnInstall").Enabled);
@@ -103,7 +105,7 @@ public class MainFormTests
         });
         Install(true, false, (form, log) =>
         {
-            Assert.Contains("AppData SP location...\n  Can't copy Smart Agent files, requested Smartpoint path doesn't exist.", log);
+            Assert.Contains("AppData SP location...\r\n  Can't copy Smart Agent files, requested Smartpoint path doesn't exist.", log);
             Assert.False(Directory.Exists(AppDataFolder));
         });
     }
